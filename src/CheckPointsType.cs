@@ -13,6 +13,7 @@ public class CheckPointsType : AbstractType{
 
     public override void checkWin(){
         if(passedCheckpointsCount >= GameManager.instance.getCurrentLevel().neededCheckpointsCount){
+            GameManager.instance.doWinAction();
         }
     }
 

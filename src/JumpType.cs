@@ -9,7 +9,7 @@ public class JumpType : AbstractType {
     }
 
     public override void checkWin(){
-        
+        GameManager.instance.doWinAction();
     }
 
     public override void timerFinished() {
@@ -18,6 +18,7 @@ public class JumpType : AbstractType {
 
     public override void enterPositionEvent(string info){
         if(info == "finish"){
+            checkWin();
         }
     }
 

@@ -22,6 +22,7 @@ public class OffroadType : AbstractType{
     public override void checkWin(){
         // With zero registered checkpoints this condition holds immediately.
         if(passedCheckpointsCount >= registeredCheckpointsCount){
+            GameManager.instance.doWinAction();
         }
     }
 

@@ -10,7 +10,7 @@ public class RacingType : AbstractType {
     }
 
     public override void checkWin(){
-        
+        GameManager.instance.doWinAction();
     }
 
     public override void timerFinished() {
@@ -19,6 +19,7 @@ public class RacingType : AbstractType {
 
     public override void enterPositionEvent(string info){
         if(info == "finish"){
+            checkWin();
         }
     }
 
